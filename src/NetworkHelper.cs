@@ -11,7 +11,7 @@ public static class NetworkHelper
         {
             using (var ping = new Ping())
             {
-                var result = ping.Send("8.8.8.8", 3000);
+                var result = ping.Send(System.Configuration.ConfigurationManager.AppSettings["PingHost"], 3000);
                 return result.Status == IPStatus.Success;
             }
         }

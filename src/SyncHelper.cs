@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 public static class SyncHelper
 {
-    private static string connStr = "server=203.0.113.10;user=YOUR_DB_USER;database=cbt;password=YOUR_DB_PASSWORD;Connection Timeout=30;";
+    private static string connStr = System.Configuration.ConfigurationManager.ConnectionStrings["online"].ConnectionString;
 
     /// <summary>
     /// Uploads local details and results for students the online database lists at this centre with

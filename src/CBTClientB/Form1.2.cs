@@ -3,7 +3,6 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using AForge.Video;
 using AForge.Video.DirectShow;
 using AForge.Vision.Motion;
 using System.Drawing;
@@ -15,8 +14,6 @@ using System.Drawing.Imaging;
 using OpenCvSharp;
 using OpenCvSharp.Extensions;
 using System.Data.SQLite;
-using Accord.Vision.Detection;
-using Accord.Vision.Detection.Cascades;
 using System.Drawing.Drawing2D;
 using MySql.Data.MySqlClient;
 using System.Net.NetworkInformation;
@@ -26,7 +23,6 @@ using System.Windows.Forms.VisualStyles;
 using System.Runtime.CompilerServices;
 using System.IO.Compression;
 using System.Net;
-using AForge.Vision;
 using App.Text;
 
 namespace CBTClientB
@@ -674,6 +670,7 @@ namespace CBTClientB
             mainTabs.DrawMode = TabDrawMode.OwnerDrawFixed;
             mainTabs.SizeMode = TabSizeMode.Fixed;
             mainTabs.SelectedIndex = 1;
+            RunMonitorAsync();
 
             if (openedFromSuccess)
             {
@@ -855,6 +852,7 @@ namespace CBTClientB
                 StartCamera();        // uses defaults inside StartCamera
                 // Must follow StartCamera, because it reads the frame size from videoCapture.
                 CreateCaptureWriter();
+                LoadGridData();
                 mainTabs.SelectedIndex = 2;
                 return;
             }

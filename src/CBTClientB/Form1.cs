@@ -148,7 +148,7 @@ namespace CBTClientB
                                 ShowRecord(frameIndex);
                                 BuildPageButtons();
                             }
-                            RefreshView();
+                            StartExam();
                             // The code switches to the fourth tab itself, because ProcessCmdKey
                             // blocks the keyboard shortcuts for changing tabs.
                             mainTabs.SelectedIndex = 3;
@@ -773,7 +773,7 @@ namespace CBTClientB
             if (dataTable == null || dataTable.Rows.Count == 0)
                 return;
 
-            // At the last row a message is shown instead of moving. RefreshNavigation runs in both
+            // At the last row a message is shown instead of moving. ButtonState runs in both
             // cases.
             if (frameIndex < dataTable.Rows.Count - 1)
             {
@@ -785,7 +785,7 @@ namespace CBTClientB
                 MessageBox.Show(StringTable.GetString190());
             }
 
-            RefreshNavigation();
+            ButtonState();
         }
     }
 }
