@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using App.Text;
@@ -25,6 +27,34 @@ public class FormTests
             Application.DoEvents();
             Thread.Sleep(20);
         }
+    }
+
+    // Runs act, closing each message box as it opens, and returns the boxes' texts in order.
+    static List<string> Boxes(Action act)
+    {
+        List<string> seen = new List<string>();
+        using (var closer = new System.Windows.Forms.Timer { Interval = 50 })
+        {
+            closer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    seen.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+                    box.Close();
+                }
+            };
+            closer.Start();
+            act();
+        }
+        return seen;
+    }
+
+    static Form1 ShownOnline()
+    {
+        Form1 form = new Form1();
+        form.Show();
+        PumpUntil(() => form.StatusText != "");
+        return form;
     }
 
     class KeyProbe : Form1
@@ -104,5 +134,47 @@ public class FormTests
         back.Dispose();
         success.Dispose();
         form.Dispose();
+    }
+
+    [Fact]
+    public void ChoosingAnAnswerBeforeAnyQuestionIsLoadedChangesNothing()
+    {
+        using (Form1 form = ShownOnline())
+        {
+            foreach (string name in new[] { "preferNotRadio", "otherRadio", "femaleRadio", "maleRadio" })
+                Find<RadioButton>(form, name).Checked = true;
+            Assert.Empty(Find<Control>(form, "buttonPanel").Controls);
+        }
+    }
+
+    [Fact]
+    public void LeavingTwiceKeepsOneIdleTimerRunning()
+    {
+        using (Form1 form = ShownOnline())
+        {
+            Find<CheckBox>(form, "confirmCheckBox").Checked = true;
+            Button leave = Find<Button>(form, "leaveButton");
+            FieldInfo timer = typeof(Form1).GetField("refreshTimer", BindingFlags.NonPublic | BindingFlags.Instance);
+
+            Assert.Equal(new[] { StringTable.GetString227() }, Boxes(leave.PerformClick));
+            var first = (System.Windows.Forms.Timer)timer.GetValue(form);
+            Boxes(leave.PerformClick);
+            Assert.False(first.Enabled);
+            Assert.True(((System.Windows.Forms.Timer)timer.GetValue(form)).Enabled);
+        }
+    }
+
+    [Fact]
+    public void SaveWithoutACountOrACentreIsRefusedBeforeTheLocalStoreIsTouched()
+    {
+        using (Form1 form = ShownOnline())
+        {
+            Find<TabControl>(form, "mainTabs").SelectedIndex = 0;
+            Button save = Find<Button>(form, "saveButton");
+            Assert.Equal(new[] { StringTable.GetString154() }, Boxes(save.PerformClick));
+
+            Find<Label>(form, "ipLabel").Text = "3";
+            Assert.Equal(new[] { StringTable.GetString156() }, Boxes(save.PerformClick));
+        }
     }
 }

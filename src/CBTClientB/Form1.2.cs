@@ -285,7 +285,11 @@ namespace CBTClientB
         {
             // Form-level MouseMove and KeyPress do not fire for input that goes to child controls
             // (KeyPress also depends on KeyPreview). Activity over controls may therefore not
-            // reset the idle clock.
+            // reset the idle clock. A repeated start replaces the handlers and the timer rather
+            // than adding to them.
+            MouseMove -= OnUserActivity;
+            KeyPress -= OnUserActivity;
+            refreshTimer?.Dispose();
             MouseMove += OnUserActivity;
             KeyPress += OnUserActivity;
             refreshTimer = new System.Windows.Forms.Timer();
@@ -850,6 +854,8 @@ namespace CBTClientB
             if (serialLabel.Text == StringTable.GetString117())
             {
                 StartCamera();        // uses defaults inside StartCamera
+                // StartCamera has shown its message when the camera did not open.
+                if (!videoCapture.IsOpened()) return;
                 // Must follow StartCamera, because it reads the frame size from videoCapture.
                 CreateCaptureWriter();
                 LoadGridData();

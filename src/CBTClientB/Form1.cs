@@ -140,14 +140,15 @@ namespace CBTClientB
                             bitrateLabel.Text = $"{StringTable.GetString118()}{uniqueNames.Count}{StringTable.GetString119()}{counter.Table.Rows.Count}{StringTable.GetString5()}"
                                 + string.Join(StringTable.GetString120(), counts);
 
-                            // The index is reset to 0 and the buttons rebuilt only when the second
-                            // query returned rows.
+                            // The index is reset to 0 and the buttons rebuilt when the second query
+                            // returned rows. With none, BuildPageButtons only clears the old buttons.
                             if (dataTable.Rows.Count > 0)
                             {
                                 frameIndex = 0;
                                 ShowRecord(frameIndex);
                                 BuildPageButtons();
                             }
+                            else BuildPageButtons();
                             StartExam();
                             // The code switches to the fourth tab itself, because ProcessCmdKey
                             // blocks the keyboard shortcuts for changing tabs.
@@ -466,25 +467,6 @@ namespace CBTClientB
             // Only two statusLabel values do anything. Any other text makes the click a no-op.
             if (statusLabel.Text == StringTable.GetString51())
             {
-                using (SQLiteConnection conn = Database.GetConnection())
-                {
-                    try
-                    {
-                        // The local delete runs first. It is not undone when the checks below stop
-                        // the sync.
-                        conn.Open();
-                        using (SQLiteCommand cmd = new SQLiteCommand(StringTable.GetString151(), conn))
-                        {
-                            int deleted = cmd.ExecuteNonQuery();
-                            MessageBox.Show(deleted + StringTable.GetString152());
-                        }
-                    }
-                    catch (Exception ex)
-                    {
-                        MessageBox.Show(StringTable.GetString153() + ex.Message);
-                    }
-                }
-
                 // ipLabel holds the count from CheckCodeExists, and text that cannot be parsed
                 // counts as 0.
                 if ((int.TryParse(ipLabel.Text, out int count) ? count : 0) == 0)
@@ -496,6 +478,25 @@ namespace CBTClientB
                 string centreRef = centreRefInput.Text.Trim();
                 if (!string.IsNullOrEmpty(centreRef))
                 {
+                    using (SQLiteConnection conn = Database.GetConnection())
+                    {
+                        try
+                        {
+                            // The local delete runs only once both checks above have passed, just
+                            // before the sync.
+                            conn.Open();
+                            using (SQLiteCommand cmd = new SQLiteCommand(StringTable.GetString151(), conn))
+                            {
+                                int deleted = cmd.ExecuteNonQuery();
+                                MessageBox.Show(deleted + StringTable.GetString152());
+                            }
+                        }
+                        catch (Exception ex)
+                        {
+                            MessageBox.Show(StringTable.GetString153() + ex.Message);
+                        }
+                    }
+
                     SyncToMySql(centreRef);
                     return;
                 }
@@ -682,13 +683,14 @@ namespace CBTClientB
 
         private void OnStatusOneChecked(object sender, EventArgs e)
         {
-            if (isTimerActive || !preferNotRadio.Checked)
+            if (isTimerActive || !preferNotRadio.Checked || frameIndex >= dataTable.Rows.Count)
                 return;
 
             // This writes the fixed code for this option, then stores 1 in the score column when
             // it equals the row's key column and 0 otherwise. Choosing another option later
             // overwrites both, so a row holds one answer and one score. The !Checked guard ignores
-            // calls made while this radio is being cleared.
+            // calls made while this radio is being cleared, and the row check a choice made while
+            // no question is loaded.
             dataTable.Rows[frameIndex][StringTable.GetString134()] = StringTable.GetString135();
             string correct = dataTable.Rows[frameIndex][StringTable.GetString183()].ToString();
             dataTable.Rows[frameIndex][StringTable.GetString189()] = correct == StringTable.GetString135() ? 1 : 0;
@@ -698,7 +700,7 @@ namespace CBTClientB
 
         private void OnStatusTwoChecked(object sender, EventArgs e)
         {
-            if (isTimerActive || !otherRadio.Checked)
+            if (isTimerActive || !otherRadio.Checked || frameIndex >= dataTable.Rows.Count)
                 return;
 
             dataTable.Rows[frameIndex][StringTable.GetString134()] = StringTable.GetString136();
@@ -710,7 +712,7 @@ namespace CBTClientB
 
         private void OnStatusThreeChecked(object sender, EventArgs e)
         {
-            if (isTimerActive || !femaleRadio.Checked)
+            if (isTimerActive || !femaleRadio.Checked || frameIndex >= dataTable.Rows.Count)
                 return;
 
             dataTable.Rows[frameIndex][StringTable.GetString134()] = StringTable.GetString137();
@@ -722,7 +724,7 @@ namespace CBTClientB
 
         private void OnStatusFourChecked(object sender, EventArgs e)
         {
-            if (isTimerActive || !maleRadio.Checked)
+            if (isTimerActive || !maleRadio.Checked || frameIndex >= dataTable.Rows.Count)
                 return;
 
             dataTable.Rows[frameIndex][StringTable.GetString134()] = StringTable.GetString138();
