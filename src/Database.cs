@@ -19,7 +19,8 @@ public static class Database
 
         string dbPath = Path.Combine(appData, "cbt.db");
         // Seeding runs only when the file is missing, so an existing local database is never
-        // replaced. If seeding fails, the user is told, but the string is still returned.
+        // replaced. If seeding fails, the user is told, but the string is still returned; opening
+        // it then fails instead of creating an empty file, so the next call seeds again.
         if (!File.Exists(dbPath))
         {
             try
@@ -57,7 +58,7 @@ public static class Database
             }
         }
 
-        return $"Data Source={dbPath};Version=3;";
+        return $"Data Source={dbPath};Version=3;FailIfMissing=True;";
     }
 
     public static SQLiteConnection GetConnection()

@@ -244,10 +244,8 @@ namespace CBTClientB
                 // clear it through the catch.
                 if (imageBytes != null && imageBytes.Length != 0)
                 {
-                    using (MemoryStream ms = new MemoryStream(imageBytes))
-                    {
-                        signaturePictureBox.Image = Image.FromStream(ms);
-                    }
+                    // The stream stays open, as an image may read it for as long as it lives.
+                    signaturePictureBox.Image = Image.FromStream(new MemoryStream(imageBytes));
                 }
                 else
                 {
@@ -282,8 +280,10 @@ namespace CBTClientB
 
         private void BuildPageButtons()
         {
-            // Old buttons are removed before the row count is checked, so an empty table leaves
-            // the panel empty. Layout is suspended for the additions and resumed on both exits.
+            // Old buttons are disposed and removed before the row count is checked, so an empty
+            // table leaves the panel empty. Layout is suspended for the additions and resumed on
+            // both exits.
+            foreach (Control old in buttonPanel.Controls.Cast<Control>().ToList()) old.Dispose();
             buttonPanel.Controls.Clear();
             buttonPanel.SuspendLayout();
             buttonPanel.WrapContents = true;
@@ -412,19 +412,17 @@ namespace CBTClientB
 
                             if (reader[StringTable.GetString148()] != DBNull.Value)
                             {
-                                using (MemoryStream ms = new MemoryStream((byte[])reader[StringTable.GetString148()]))
-                                {
-                                    avatarPictureBox.Image = Image.FromStream(ms);
-                                    // Both pictures are decoded from the same bytes. Position is
-                                    // reset because the first decode leaves the stream read.
-                                    ms.Position = 0;
-                                    thumbnailPictureBox.Image = Image.FromStream(ms);
-                                }
+                                // Both pictures are decoded from the same bytes, each from its own
+                                // stream, which stays open for as long as the image lives.
+                                byte[] picture = (byte[])reader[StringTable.GetString148()];
+                                avatarPictureBox.Image = Image.FromStream(new MemoryStream(picture));
+                                thumbnailPictureBox.Image = Image.FromStream(new MemoryStream(picture));
                                 serialLabel.Text = StringTable.GetString117();
                             }
                             else
                             {
                                 avatarPictureBox.Image = null;
+                                thumbnailPictureBox.Image = null;
                                 serialLabel.Text = StringTable.GetString117();
                             }
 
@@ -753,12 +751,13 @@ namespace CBTClientB
         /// <summary>
         /// Returning true consumes the key before the focused control sees it. Left and Right would
         /// otherwise move the check between the answer radio buttons and so change the recorded
-        /// answer. Ctrl+Tab, Ctrl+Shift+Tab and Ctrl+PageUp/PageDown would switch pages of the tab
-        /// control. All other keys get the base handling.
+        /// answer; in a text box they still move the caret. Ctrl+Tab, Ctrl+Shift+Tab and
+        /// Ctrl+PageUp/PageDown would switch pages of the tab control. All other keys get the base
+        /// handling.
         /// </summary>
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            if (keyData == Keys.Left || keyData == Keys.Right)
+            if ((keyData == Keys.Left || keyData == Keys.Right) && !(ActiveControl is TextBoxBase))
                 return true;
 
             if (keyData == (Keys.Control | Keys.Tab) || keyData == (Keys.Control | Keys.Shift | Keys.Tab))
