@@ -69,12 +69,9 @@ public class FormTests
     [Fact]
     public void StartShowsTheOnlineStatusWhenTheConfiguredHostAnswers()
     {
-        using (Form1 form = new Form1())
+        using (Form1 form = ShownOnline())
         {
-            form.Show();
-            Label status = Find<Label>(form, "statusLabel");
-            PumpUntil(() => status.Text != "");
-            Assert.Equal(StringTable.GetString51(), status.Text);
+            Assert.Equal(StringTable.GetString51(), Find<Label>(form, "statusLabel").Text);
             Assert.Equal(1, Find<TabControl>(form, "mainTabs").SelectedIndex);
         }
     }
