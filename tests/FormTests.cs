@@ -151,7 +151,7 @@ public class FormTests
         {
             Find<CheckBox>(form, "confirmCheckBox").Checked = true;
             Button leave = Find<Button>(form, "leaveButton");
-            FieldInfo timer = typeof(Form1).GetField("refreshTimer", BindingFlags.NonPublic | BindingFlags.Instance);
+            FieldInfo timer = typeof(Form1).GetField("idleTimer", BindingFlags.NonPublic | BindingFlags.Instance);
 
             Assert.Equal(new[] { StringTable.GetString227() }, Boxes(leave.PerformClick));
             var first = (System.Windows.Forms.Timer)timer.GetValue(form);

@@ -39,9 +39,9 @@ namespace CBTClientB
             // throw on a null table.
             if (dataTable == null || dataTable.Rows.Count == 0) return;
 
-            if (frameIndex > 0)
+            if (recordIndex > 0)
             {
-                frameIndex--;
+                recordIndex--;
                 RefreshCurrentRecord();
             }
             else
@@ -56,8 +56,8 @@ namespace CBTClientB
         private void ButtonState()
         {
             // Requires a non-null dataTable. With a single row both buttons end up disabled.
-            backButton.Enabled = frameIndex > 0;
-            nextButton.Enabled = frameIndex < dataTable.Rows.Count - 1;
+            backButton.Enabled = recordIndex > 0;
+            nextButton.Enabled = recordIndex < dataTable.Rows.Count - 1;
         }
 
         // Validate Admission No & Computer ID
@@ -173,25 +173,25 @@ namespace CBTClientB
             }
                 
             // For example, "45" gives 00:45:00, which takes 2700 ticks to reach zero.
-            elapsedSpan = TimeSpan.FromMinutes(mins);
-            expiryLabel.Text = elapsedSpan.ToString(StringTable.GetString203());
+            remainingTime = TimeSpan.FromMinutes(mins);
+            expiryLabel.Text = remainingTime.ToString(StringTable.GetString203());
 
             // ensure no previous timer
-            if (timeoutTimer != null)
+            if (examTimer != null)
             {
                 // Stopping and unhooking before disposal means a repeated StartExam never leaves
-                // two timers decrementing elapsedSpan.
-                timeoutTimer.Stop();
-                timeoutTimer.Tick -= ExamTimer_Tick;
-                timeoutTimer.Dispose();
-                timeoutTimer = null;
+                // two timers decrementing remainingTime.
+                examTimer.Stop();
+                examTimer.Tick -= ExamTimer_Tick;
+                examTimer.Dispose();
+                examTimer = null;
             }
 
-            timeoutTimer = new System.Windows.Forms.Timer();
-            timeoutTimer.Interval = 1000;
-            timeoutTimer.Tick += ExamTimer_Tick;
+            examTimer = new System.Windows.Forms.Timer();
+            examTimer.Interval = 1000;
+            examTimer.Tick += ExamTimer_Tick;
             confirmLabel.Text = StringTable.GetString204();
-            timeoutTimer.Start();
+            examTimer.Start();
         }
 
         // Timer Tick
@@ -200,23 +200,23 @@ namespace CBTClientB
             // The countdown counts ticks rather than wall-clock time, so a blocked UI thread
             // delays ticks and lengthens the exam. The else branch runs once, because it disposes
             // and clears the timer.
-            if (elapsedSpan.TotalSeconds > 0)
+            if (remainingTime.TotalSeconds > 0)
             {
-                elapsedSpan = elapsedSpan.Subtract(TimeSpan.FromSeconds(1));
-                expiryLabel.Text = elapsedSpan.ToString(StringTable.GetString203());
+                remainingTime = remainingTime.Subtract(TimeSpan.FromSeconds(1));
+                expiryLabel.Text = remainingTime.ToString(StringTable.GetString203());
 
                 // Turns red from 00:02:00 remaining onward.
-                expiryLabel.ForeColor = elapsedSpan.TotalMinutes <= 2 ? Color.Red : Color.White;
+                expiryLabel.ForeColor = remainingTime.TotalMinutes <= 2 ? Color.Red : Color.White;
             }
             else
             {
                 // stop timer safely
-                if (timeoutTimer != null)
+                if (examTimer != null)
                 {
-                    timeoutTimer.Stop();
-                    timeoutTimer.Tick -= ExamTimer_Tick;
-                    timeoutTimer.Dispose();
-                    timeoutTimer = null;
+                    examTimer.Stop();
+                    examTimer.Tick -= ExamTimer_Tick;
+                    examTimer.Dispose();
+                    examTimer = null;
                 }
 
                 // The camera is stopped before the modal message box, so recording does not
@@ -261,18 +261,18 @@ namespace CBTClientB
 
             if (dataTable == null || dataTable.Rows.Count == 0) return;
 
-            if (frameIndex < 0 || frameIndex >= dataTable.Rows.Count) return;
+            if (recordIndex < 0 || recordIndex >= dataTable.Rows.Count) return;
 
             // The option's display text is stored as the answer, so changing a radio button's text
             // changes what gets saved.
-            dataTable.Rows[frameIndex][StringTable.GetString134()] = option.Text;
+            dataTable.Rows[recordIndex][StringTable.GetString134()] = option.Text;
 
             foreach (Control control in buttonPanel.Controls)
             {
                 Button pageButton = control as Button;
                 // Page buttons are matched by an int Tag equal to the record index. Controls
                 // without such a tag are ignored, and a marked button is never reset here.
-                if (pageButton != null && pageButton.Tag is int index && index == frameIndex)
+                if (pageButton != null && pageButton.Tag is int index && index == recordIndex)
                 {
                     pageButton.BackColor = Color.Green;
                     pageButton.ForeColor = Color.White;
@@ -289,29 +289,29 @@ namespace CBTClientB
             // than adding to them.
             MouseMove -= OnUserActivity;
             KeyPress -= OnUserActivity;
-            refreshTimer?.Dispose();
+            idleTimer?.Dispose();
             MouseMove += OnUserActivity;
             KeyPress += OnUserActivity;
-            refreshTimer = new System.Windows.Forms.Timer();
-            refreshTimer.Interval = 1000;
-            refreshTimer.Tick += OnIdleTimerTick;
-            refreshTimer.Start();
-            lastCheckTime = DateTime.Now;
+            idleTimer = new System.Windows.Forms.Timer();
+            idleTimer.Interval = 1000;
+            idleTimer.Tick += OnIdleTimerTick;
+            idleTimer.Start();
+            lastActivityTime = DateTime.Now;
         }
 
         private void OnUserActivity(object sender, EventArgs e)
         {
-            lastCheckTime = DateTime.Now;
+            lastActivityTime = DateTime.Now;
         }
 
         private void OnIdleTimerTick(object sender, EventArgs e)
         {
-            // 180 seconds is three minutes without activity. Resetting lastCheckTime afterwards
+            // 180 seconds is three minutes without activity. Resetting lastActivityTime afterwards
             // spaces pushes at least 180 seconds apart while the user stays idle.
-            if ((DateTime.Now - lastCheckTime).TotalSeconds >= 180)
+            if ((DateTime.Now - lastActivityTime).TotalSeconds >= 180)
             {
                 SyncResultsOnIdle();
-                lastCheckTime = DateTime.Now;
+                lastActivityTime = DateTime.Now;
             }
         }
 
@@ -700,7 +700,7 @@ namespace CBTClientB
             // The time used is the full length minus what remains. For a 60-minute exam with 40
             // minutes left, 20 minutes used is under 30, so closing is blocked. With 25 left, 35
             // used allows it.
-            if (TimeSpan.FromMinutes(max) - elapsedSpan < twoMinutes)
+            if (TimeSpan.FromMinutes(max) - remainingTime < twoMinutes)
             {
                 MessageBox.Show(StringTable.GetString226());
                 return; // block closing
@@ -709,7 +709,7 @@ namespace CBTClientB
             StopCameraFeedback();
             mainTabs.SelectedIndex = 1;
             // The timer is only stopped, not disposed or cleared, unlike the path at expiry.
-            timeoutTimer?.Stop();
+            examTimer?.Stop();
             expiryLabel.ForeColor = Color.Black;
             // As at expiry, saving must come before the fields are cleared below.
             SaveSubjectResults();

@@ -17,12 +17,12 @@ namespace CBTClientB
     {
         // The exam rows. It exists before the first search, which clears it before filling it.
         private DataTable dataTable = new DataTable();
-        private int frameIndex;
-        private bool isTimerActive;
-        private TimeSpan elapsedSpan;
-        private System.Windows.Forms.Timer timeoutTimer;
-        private System.Windows.Forms.Timer refreshTimer;
-        private DateTime lastCheckTime;
+        private int recordIndex;
+        private bool isShowingRecord;
+        private TimeSpan remainingTime;
+        private System.Windows.Forms.Timer examTimer;
+        private System.Windows.Forms.Timer idleTimer;
+        private DateTime lastActivityTime;
         private VideoCapture videoCapture;
         private VideoWriter videoWriter;
         private volatile bool isCapturing;
@@ -76,7 +76,7 @@ namespace CBTClientB
         // Moves to the record whose index the page button's Tag holds.
         private void OnButtonClick(object sender, EventArgs e)
         {
-            frameIndex = (int)((Button)sender).Tag;
+            recordIndex = (int)((Button)sender).Tag;
             RefreshCurrentRecord();
             ButtonState();
         }

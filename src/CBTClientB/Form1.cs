@@ -144,8 +144,8 @@ namespace CBTClientB
                             // returned rows. With none, BuildPageButtons only clears the old buttons.
                             if (dataTable.Rows.Count > 0)
                             {
-                                frameIndex = 0;
-                                ShowRecord(frameIndex);
+                                recordIndex = 0;
+                                ShowRecord(recordIndex);
                                 BuildPageButtons();
                             }
                             else BuildPageButtons();
@@ -225,7 +225,7 @@ namespace CBTClientB
             // The answer handlers return at once while this flag is set. Checking and clearing
             // radios below therefore only shows the stored answer and never writes back into the
             // row. The flag goes back to false at the end.
-            isTimerActive = true;
+            isShowingRecord = true;
             DataRow row = dataTable.Rows[index];
             summaryLabel.Text = row[StringTable.GetString127()]?.ToString().ToUpper() ?? StringTable.GetString107();
             commentTextBox.Text = row[StringTable.GetString128()]?.ToString().ToUpper() ?? StringTable.GetString107();
@@ -275,7 +275,7 @@ namespace CBTClientB
             }
 
             statusLabel2.Text = $"{StringTable.GetString139()}{index + 1}";
-            isTimerActive = false;
+            isShowingRecord = false;
         }
 
         private void BuildPageButtons()
@@ -336,10 +336,10 @@ namespace CBTClientB
 
         private void RefreshCurrentRecord()
         {
-            if (frameIndex < 0 || frameIndex >= dataTable.Rows.Count)
+            if (recordIndex < 0 || recordIndex >= dataTable.Rows.Count)
                 return;
 
-            ShowRecord(frameIndex);
+            ShowRecord(recordIndex);
             preferNotRadio.Checked = false;
             otherRadio.Checked = false;
             femaleRadio.Checked = false;
@@ -347,9 +347,9 @@ namespace CBTClientB
 
             // This second pass runs after ShowRecord has finished. It compares the stored value
             // with the option text as shown, exact and case-sensitive, rather than with the fixed
-            // codes. isTimerActive is already false here, so the handlers' flag check no longer
+            // codes. isShowingRecord is already false here, so the handlers' flag check no longer
             // stops them.
-            string selected = dataTable.Rows[frameIndex][StringTable.GetString134()]?.ToString();
+            string selected = dataTable.Rows[recordIndex][StringTable.GetString134()]?.ToString();
             if (!string.IsNullOrEmpty(selected))
             {
                 if (preferNotRadio.Text == selected) preferNotRadio.Checked = true;
@@ -358,7 +358,7 @@ namespace CBTClientB
                 else if (maleRadio.Text == selected) maleRadio.Checked = true;
             }
 
-            statusLabel2.Text = $"{StringTable.GetString139()}{frameIndex + 1}";
+            statusLabel2.Text = $"{StringTable.GetString139()}{recordIndex + 1}";
         }
 
         private void UpdateProgress()
@@ -681,7 +681,7 @@ namespace CBTClientB
 
         private void OnStatusOneChecked(object sender, EventArgs e)
         {
-            if (isTimerActive || !preferNotRadio.Checked || frameIndex >= dataTable.Rows.Count)
+            if (isShowingRecord || !preferNotRadio.Checked || recordIndex >= dataTable.Rows.Count)
                 return;
 
             // This writes the fixed code for this option, then stores 1 in the score column when
@@ -689,46 +689,46 @@ namespace CBTClientB
             // overwrites both, so a row holds one answer and one score. The !Checked guard ignores
             // calls made while this radio is being cleared, and the row check a choice made while
             // no question is loaded.
-            dataTable.Rows[frameIndex][StringTable.GetString134()] = StringTable.GetString135();
-            string correct = dataTable.Rows[frameIndex][StringTable.GetString183()].ToString();
-            dataTable.Rows[frameIndex][StringTable.GetString189()] = correct == StringTable.GetString135() ? 1 : 0;
-            MarkPageButton(frameIndex);
+            dataTable.Rows[recordIndex][StringTable.GetString134()] = StringTable.GetString135();
+            string correct = dataTable.Rows[recordIndex][StringTable.GetString183()].ToString();
+            dataTable.Rows[recordIndex][StringTable.GetString189()] = correct == StringTable.GetString135() ? 1 : 0;
+            MarkPageButton(recordIndex);
             UpdateProgress();
         }
 
         private void OnStatusTwoChecked(object sender, EventArgs e)
         {
-            if (isTimerActive || !otherRadio.Checked || frameIndex >= dataTable.Rows.Count)
+            if (isShowingRecord || !otherRadio.Checked || recordIndex >= dataTable.Rows.Count)
                 return;
 
-            dataTable.Rows[frameIndex][StringTable.GetString134()] = StringTable.GetString136();
-            string correct = dataTable.Rows[frameIndex][StringTable.GetString183()].ToString();
-            dataTable.Rows[frameIndex][StringTable.GetString189()] = correct == StringTable.GetString136() ? 1 : 0;
-            MarkPageButton(frameIndex);
+            dataTable.Rows[recordIndex][StringTable.GetString134()] = StringTable.GetString136();
+            string correct = dataTable.Rows[recordIndex][StringTable.GetString183()].ToString();
+            dataTable.Rows[recordIndex][StringTable.GetString189()] = correct == StringTable.GetString136() ? 1 : 0;
+            MarkPageButton(recordIndex);
             UpdateProgress();
         }
 
         private void OnStatusThreeChecked(object sender, EventArgs e)
         {
-            if (isTimerActive || !femaleRadio.Checked || frameIndex >= dataTable.Rows.Count)
+            if (isShowingRecord || !femaleRadio.Checked || recordIndex >= dataTable.Rows.Count)
                 return;
 
-            dataTable.Rows[frameIndex][StringTable.GetString134()] = StringTable.GetString137();
-            string correct = dataTable.Rows[frameIndex][StringTable.GetString183()].ToString();
-            dataTable.Rows[frameIndex][StringTable.GetString189()] = correct == StringTable.GetString137() ? 1 : 0;
-            MarkPageButton(frameIndex);
+            dataTable.Rows[recordIndex][StringTable.GetString134()] = StringTable.GetString137();
+            string correct = dataTable.Rows[recordIndex][StringTable.GetString183()].ToString();
+            dataTable.Rows[recordIndex][StringTable.GetString189()] = correct == StringTable.GetString137() ? 1 : 0;
+            MarkPageButton(recordIndex);
             UpdateProgress();
         }
 
         private void OnStatusFourChecked(object sender, EventArgs e)
         {
-            if (isTimerActive || !maleRadio.Checked || frameIndex >= dataTable.Rows.Count)
+            if (isShowingRecord || !maleRadio.Checked || recordIndex >= dataTable.Rows.Count)
                 return;
 
-            dataTable.Rows[frameIndex][StringTable.GetString134()] = StringTable.GetString138();
-            string correct = dataTable.Rows[frameIndex][StringTable.GetString183()].ToString();
-            dataTable.Rows[frameIndex][StringTable.GetString189()] = correct == StringTable.GetString138() ? 1 : 0;
-            MarkPageButton(frameIndex);
+            dataTable.Rows[recordIndex][StringTable.GetString134()] = StringTable.GetString138();
+            string correct = dataTable.Rows[recordIndex][StringTable.GetString183()].ToString();
+            dataTable.Rows[recordIndex][StringTable.GetString189()] = correct == StringTable.GetString138() ? 1 : 0;
+            MarkPageButton(recordIndex);
             UpdateProgress();
         }
 
@@ -776,9 +776,9 @@ namespace CBTClientB
 
             // At the last row a message is shown instead of moving. ButtonState runs in both
             // cases.
-            if (frameIndex < dataTable.Rows.Count - 1)
+            if (recordIndex < dataTable.Rows.Count - 1)
             {
-                frameIndex++;
+                recordIndex++;
                 RefreshCurrentRecord();
             }
             else
