@@ -93,7 +93,7 @@ public class FormTests
     {
         using (Form1 form = new Form1())
         {
-            foreach (string name in new[] { "emailTextBox", "passwordTextBox" })
+            foreach (string name in new[] { "admissionNoTextBox", "computerIdTextBox" })
             {
                 TextBox box = Find<TextBox>(form, name);
                 Assert.Equal(CharacterCasing.Normal, box.CharacterCasing);
@@ -138,7 +138,7 @@ public class FormTests
     {
         using (Form1 form = ShownOnline())
         {
-            foreach (string name in new[] { "preferNotRadio", "otherRadio", "femaleRadio", "maleRadio" })
+            foreach (string name in new[] { "optionOneRadio", "optionTwoRadio", "optionThreeRadio", "optionFourRadio" })
                 Find<RadioButton>(form, name).Checked = true;
             Assert.Empty(Find<Control>(form, "buttonPanel").Controls);
         }
@@ -170,7 +170,7 @@ public class FormTests
             Button save = Find<Button>(form, "saveButton");
             Assert.Equal(new[] { StringTable.GetString154() }, Boxes(save.PerformClick));
 
-            Find<Label>(form, "ipLabel").Text = "3";
+            Find<Label>(form, "codeCountLabel").Text = "3";
             Assert.Equal(new[] { StringTable.GetString156() }, Boxes(save.PerformClick));
         }
     }

@@ -78,16 +78,16 @@ namespace CBTClientB
             }
 
 
-            // durationLabel is reset to this same string after an exam ends or is closed early.
+            // admissionNoLabel is reset to this same string after an exam ends or is closed early.
             // This blocks a new start until something loads it again, as loadResultBtn_Click does.
-            if (durationLabel.Text.Trim() == StringTable.GetString196())
+            if (admissionNoLabel.Text.Trim() == StringTable.GetString196())
             {
                 MessageBox.Show(StringTable.GetString197(), StringTable.GetString198(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
 
             // returns true if match (invalid)
-            if (ComputerIdExistsOnline(emailTextBox.Text.Trim(), modeValueLabel.Text.Trim()))
+            if (ComputerIdExistsOnline(admissionNoTextBox.Text.Trim(), computerIdLabel.Text.Trim()))
             {
                 // Also reached when the lookup throws, because ComputerIdExistsOnline returns true
                 // from its catch.
@@ -161,13 +161,13 @@ namespace CBTClientB
         }
 
         /// <summary>
-        /// The exam length is read from fpsLabel in minutes. Text that does not parse stops here,
+        /// The exam length is read from minutesLabel in minutes. Text that does not parse stops here,
         /// before any timer exists.
         /// </summary>
         private void StartExam()
         {
             int mins;
-            if (!int.TryParse(fpsLabel.Text.Trim(), out mins)) {
+            if (!int.TryParse(minutesLabel.Text.Trim(), out mins)) {
                 MessageBox.Show(StringTable.GetString202());
                 return;
             }
@@ -223,7 +223,7 @@ namespace CBTClientB
                 // continue while the box is open.
                 StopCameraFeedback();
 
-                string name = confirmCaptionLabel.Text.Trim();
+                string name = nameLabel.Text.Trim();
                 MessageBox.Show(
                     StringTable.GetString205() + name + StringTable.GetString206(),
                     StringTable.GetString207(),
@@ -234,15 +234,15 @@ namespace CBTClientB
                 expiryLabel.ForeColor = Color.Black;
                 expiryLabel.Text = StringTable.GetString208();
                 confirmLabel.Text = StringTable.GetString209();
-                // Both saves read emailTextBox, modeValueLabel and other fields. They must run
+                // Both saves read admissionNoTextBox, computerIdLabel and other fields. They must run
                 // before those fields are cleared below, or rows would be saved with the reset
                 // values.
                 SaveSubjectResults();
                 SaveResultSummary();
-                passwordTextBox.Text = StringTable.GetString107();
-                emailTextBox.Text = StringTable.GetString107();
-                durationLabel.Text = StringTable.GetString196();
-                fpsLabel.Text = StringTable.GetString196();
+                computerIdTextBox.Text = StringTable.GetString107();
+                admissionNoTextBox.Text = StringTable.GetString107();
+                admissionNoLabel.Text = StringTable.GetString196();
+                minutesLabel.Text = StringTable.GetString196();
                 StartIdleMonitor();
                 mainTabs.SelectedIndex = 1;
                 errorLabel.Visible = true;
@@ -377,12 +377,12 @@ namespace CBTClientB
                         con.Open();
 
                         // A positive count stops before any insert, so a repeat save for the same
-                        // emailTextBox and modeValueLabel values adds no rows. The success message
+                        // admissionNoTextBox and computerIdLabel values adds no rows. The success message
                         // is also skipped.
                         using (MySqlCommand check = new MySqlCommand(StringTable.GetString216(), con))
                         {
-                            check.Parameters.AddWithValue(StringTable.GetString16(), emailTextBox.Text.Trim());
-                            check.Parameters.AddWithValue(StringTable.GetString19(), modeValueLabel.Text.Trim());
+                            check.Parameters.AddWithValue(StringTable.GetString16(), admissionNoTextBox.Text.Trim());
+                            check.Parameters.AddWithValue(StringTable.GetString19(), computerIdLabel.Text.Trim());
                             if ((long)check.ExecuteScalar() > 0)
                             {
                                 MessageBox.Show(StringTable.GetString199());
@@ -404,7 +404,7 @@ namespace CBTClientB
                             using (MySqlCommand cmd = new MySqlCommand(insertSql, con))
                             {
                                 cmd.Parameters.AddWithValue(StringTable.GetString13(), centreRefInput.Text.Trim());
-                                cmd.Parameters.AddWithValue(StringTable.GetString19(), modeValueLabel.Text.Trim());
+                                cmd.Parameters.AddWithValue(StringTable.GetString19(), computerIdLabel.Text.Trim());
                                 cmd.Parameters.AddWithValue(StringTable.GetString21(), statusCaptionLabel.Text.Trim());
                                 cmd.Parameters.AddWithValue(StringTable.GetString23(), versionLabel.Text);
                                 cmd.Parameters.AddWithValue(StringTable.GetString25(), hintLabel.Text.Trim());
@@ -413,7 +413,7 @@ namespace CBTClientB
                                 // its total as an int.
                                 cmd.Parameters.AddWithValue(StringTable.GetString29(), score.ToString());
                                 cmd.Parameters.AddWithValue(StringTable.GetString31(), sessionLabel.Text.Trim());
-                                cmd.Parameters.AddWithValue(StringTable.GetString16(), emailTextBox.Text.Trim());
+                                cmd.Parameters.AddWithValue(StringTable.GetString16(), admissionNoTextBox.Text.Trim());
                                 cmd.ExecuteNonQuery();
                             }
                         }
@@ -427,8 +427,8 @@ namespace CBTClientB
 
                         using (var check = new SQLiteCommand(StringTable.GetString216(), con))
                         {
-                            check.Parameters.AddWithValue(StringTable.GetString16(), emailTextBox.Text.Trim());
-                            check.Parameters.AddWithValue(StringTable.GetString19(), modeValueLabel.Text.Trim());
+                            check.Parameters.AddWithValue(StringTable.GetString16(), admissionNoTextBox.Text.Trim());
+                            check.Parameters.AddWithValue(StringTable.GetString19(), computerIdLabel.Text.Trim());
                             if ((long)check.ExecuteScalar() > 0)
                             {
                                 MessageBox.Show(StringTable.GetString199());
@@ -445,14 +445,14 @@ namespace CBTClientB
                             using (var cmd = new SQLiteCommand(insertSql, con))
                             {
                                 cmd.Parameters.AddWithValue(StringTable.GetString13(), centreRefInput.Text.Trim());
-                                cmd.Parameters.AddWithValue(StringTable.GetString19(), modeValueLabel.Text.Trim());
+                                cmd.Parameters.AddWithValue(StringTable.GetString19(), computerIdLabel.Text.Trim());
                                 cmd.Parameters.AddWithValue(StringTable.GetString21(), statusCaptionLabel.Text.Trim());
                                 cmd.Parameters.AddWithValue(StringTable.GetString23(), versionLabel.Text);
                                 cmd.Parameters.AddWithValue(StringTable.GetString25(), hintLabel.Text.Trim());
                                 cmd.Parameters.AddWithValue(StringTable.GetString27(), subject);
                                 cmd.Parameters.AddWithValue(StringTable.GetString29(), score.ToString());
                                 cmd.Parameters.AddWithValue(StringTable.GetString31(), sessionLabel.Text.Trim());
-                                cmd.Parameters.AddWithValue(StringTable.GetString16(), emailTextBox.Text.Trim());
+                                cmd.Parameters.AddWithValue(StringTable.GetString16(), admissionNoTextBox.Text.Trim());
                                 cmd.ExecuteNonQuery();
                             }
                         }
@@ -518,8 +518,8 @@ namespace CBTClientB
                         // independently of the per-subject rows.
                         using (MySqlCommand check = new MySqlCommand(StringTable.GetString220(), con))
                         {
-                            check.Parameters.AddWithValue(StringTable.GetString16(), emailTextBox.Text.Trim());
-                            check.Parameters.AddWithValue(StringTable.GetString19(), modeValueLabel.Text.Trim());
+                            check.Parameters.AddWithValue(StringTable.GetString16(), admissionNoTextBox.Text.Trim());
+                            check.Parameters.AddWithValue(StringTable.GetString19(), computerIdLabel.Text.Trim());
                             if ((long)check.ExecuteScalar() > 0)
                             {
                                 MessageBox.Show(StringTable.GetString199());
@@ -530,14 +530,14 @@ namespace CBTClientB
                         using (MySqlCommand cmd = new MySqlCommand(StringTable.GetString221(), con))
                         {
                             cmd.Parameters.AddWithValue(StringTable.GetString13(), centreRefInput.Text.Trim());
-                            cmd.Parameters.AddWithValue(StringTable.GetString19(), modeValueLabel.Text.Trim());
+                            cmd.Parameters.AddWithValue(StringTable.GetString19(), computerIdLabel.Text.Trim());
                             cmd.Parameters.AddWithValue(StringTable.GetString21(), statusCaptionLabel.Text.Trim());
                             cmd.Parameters.AddWithValue(StringTable.GetString23(), versionLabel.Text);
                             cmd.Parameters.AddWithValue(StringTable.GetString25(), hintLabel.Text.Trim());
                             cmd.Parameters.AddWithValue(StringTable.GetString35(), breakdown);
                             cmd.Parameters.AddWithValue(StringTable.GetString37(), total);
                             cmd.Parameters.AddWithValue(StringTable.GetString31(), sessionLabel.Text.Trim());
-                            cmd.Parameters.AddWithValue(StringTable.GetString16(), emailTextBox.Text.Trim());
+                            cmd.Parameters.AddWithValue(StringTable.GetString16(), admissionNoTextBox.Text.Trim());
                             cmd.ExecuteNonQuery();
                         }
                     }
@@ -550,8 +550,8 @@ namespace CBTClientB
 
                         using (var check = new SQLiteCommand(StringTable.GetString220(), con))
                         {
-                            check.Parameters.AddWithValue(StringTable.GetString16(), emailTextBox.Text.Trim());
-                            check.Parameters.AddWithValue(StringTable.GetString19(), modeValueLabel.Text.Trim());
+                            check.Parameters.AddWithValue(StringTable.GetString16(), admissionNoTextBox.Text.Trim());
+                            check.Parameters.AddWithValue(StringTable.GetString19(), computerIdLabel.Text.Trim());
                             if ((long)check.ExecuteScalar() > 0)
                             {
                                 MessageBox.Show(StringTable.GetString199());
@@ -562,14 +562,14 @@ namespace CBTClientB
                         using (var cmd = new SQLiteCommand(StringTable.GetString221(), con))
                         {
                             cmd.Parameters.AddWithValue(StringTable.GetString13(), centreRefInput.Text.Trim());
-                            cmd.Parameters.AddWithValue(StringTable.GetString19(), modeValueLabel.Text.Trim());
+                            cmd.Parameters.AddWithValue(StringTable.GetString19(), computerIdLabel.Text.Trim());
                             cmd.Parameters.AddWithValue(StringTable.GetString21(), statusCaptionLabel.Text.Trim());
                             cmd.Parameters.AddWithValue(StringTable.GetString23(), versionLabel.Text);
                             cmd.Parameters.AddWithValue(StringTable.GetString25(), hintLabel.Text.Trim());
                             cmd.Parameters.AddWithValue(StringTable.GetString35(), breakdown);
                             cmd.Parameters.AddWithValue(StringTable.GetString37(), total);
                             cmd.Parameters.AddWithValue(StringTable.GetString31(), sessionLabel.Text.Trim());
-                            cmd.Parameters.AddWithValue(StringTable.GetString16(), emailTextBox.Text.Trim());
+                            cmd.Parameters.AddWithValue(StringTable.GetString16(), admissionNoTextBox.Text.Trim());
                             cmd.ExecuteNonQuery();
                         }
                     }
@@ -601,10 +601,10 @@ namespace CBTClientB
 
         private void CreateCaptureWriter()
         {
-            string mode = modeValueLabel.Text.Trim();
-            string name = confirmCaptionLabel.Text.Trim();
+            string mode = computerIdLabel.Text.Trim();
+            string name = nameLabel.Text.Trim();
             string version = versionLabel.Text.Trim();
-            string duration = durationLabel.Text.Trim();
+            string duration = admissionNoLabel.Text.Trim();
 
             string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), StringTable.GetString223());
             Directory.CreateDirectory(folder);
@@ -666,10 +666,10 @@ namespace CBTClientB
 
         private void Form1_Load(object sender, EventArgs e)
         {
-            preferNotRadio.CheckedChanged += OnOptionChecked;
-            otherRadio.CheckedChanged += OnOptionChecked;
-            femaleRadio.CheckedChanged += OnOptionChecked;
-            maleRadio.CheckedChanged += OnOptionChecked;
+            optionOneRadio.CheckedChanged += OnOptionChecked;
+            optionTwoRadio.CheckedChanged += OnOptionChecked;
+            optionThreeRadio.CheckedChanged += OnOptionChecked;
+            optionFourRadio.CheckedChanged += OnOptionChecked;
             // With OwnerDrawFixed the control leaves header drawing to a DrawItem handler.
             mainTabs.DrawMode = TabDrawMode.OwnerDrawFixed;
             mainTabs.SizeMode = TabSizeMode.Fixed;
@@ -691,9 +691,9 @@ namespace CBTClientB
 
         private void ButtonTwo(object sender, EventArgs e)
         {
-            // int.Parse throws if fpsLabel does not hold a whole number, and nothing here catches
+            // int.Parse throws if minutesLabel does not hold a whole number, and nothing here catches
             // it.
-            int max = int.Parse(fpsLabel.Text);
+            int max = int.Parse(minutesLabel.Text);
             // Half the exam length, for example 30 minutes for a 60-minute exam.
             TimeSpan twoMinutes = TimeSpan.FromTicks(TimeSpan.FromMinutes(max).Ticks / 2);
 
@@ -717,10 +717,10 @@ namespace CBTClientB
             homeButton.Enabled = true;
             InitializeImageGrid();
 
-            passwordTextBox.Text = StringTable.GetString107();
-            emailTextBox.Text = StringTable.GetString107();
-            durationLabel.Text = StringTable.GetString196();
-            fpsLabel.Text = StringTable.GetString196();
+            computerIdTextBox.Text = StringTable.GetString107();
+            admissionNoTextBox.Text = StringTable.GetString107();
+            admissionNoLabel.Text = StringTable.GetString196();
+            minutesLabel.Text = StringTable.GetString196();
             StartIdleMonitor();
         }
 
@@ -768,12 +768,12 @@ namespace CBTClientB
 
         private void ComputerId_TextChanged(object sender, EventArgs e)
         {
-            passwordTextBox.CharacterCasing = CharacterCasing.Upper;
+            computerIdTextBox.CharacterCasing = CharacterCasing.Upper;
         }
 
         private void AdmissionId_TextChanged(object sender, EventArgs e)
         {
-            emailTextBox.CharacterCasing = CharacterCasing.Upper;
+            admissionNoTextBox.CharacterCasing = CharacterCasing.Upper;
         }
 
         private void guna2Button1_Click(object sender, EventArgs e)
@@ -813,12 +813,12 @@ namespace CBTClientB
             {
                 var row = resultsGrid.Rows[e.RowIndex];
 
-                emailTextBox.Text = row.Cells[StringTable.GetString14()].Value?.ToString();
-                durationLabel.Text = row.Cells[StringTable.GetString14()].Value?.ToString();
+                admissionNoTextBox.Text = row.Cells[StringTable.GetString14()].Value?.ToString();
+                admissionNoLabel.Text = row.Cells[StringTable.GetString14()].Value?.ToString();
                 resolutionLabel.Text = row.Cells[StringTable.GetString232()].Value?.ToString();
                 // A null cell still produces the suffix alone, because null concatenates as empty.
-                historyLabel.Text = row.Cells[StringTable.GetString114()].Value?.ToString() + StringTable.GetString115();
-                bitrateLabel.Text = row.Cells[StringTable.GetString127()].Value?.ToString();
+                examLengthLabel.Text = row.Cells[StringTable.GetString114()].Value?.ToString() + StringTable.GetString115();
+                subjectsLabel.Text = row.Cells[StringTable.GetString127()].Value?.ToString();
             }
         }
 
@@ -851,7 +851,7 @@ namespace CBTClientB
 
             LoadProfile();
 
-            if (serialLabel.Text == StringTable.GetString117())
+            if (profileStatusLabel.Text == StringTable.GetString117())
             {
                 StartCamera();        // uses defaults inside StartCamera
                 // StartCamera has shown its message when the camera did not open.

@@ -94,8 +94,8 @@ namespace CBTClientB
                     using (var cmd = new SQLiteCommand("INSERT INTO temp (centerid, studentid, computerid) VALUES (@centerid, @studentid, @computerid);", con))
                     {
                         cmd.Parameters.AddWithValue("@centerid", centreRefInput.Text.Trim());
-                        cmd.Parameters.AddWithValue("@studentid", emailTextBox.Text.Trim());
-                        cmd.Parameters.AddWithValue("@computerid", modeValueLabel.Text.Trim());
+                        cmd.Parameters.AddWithValue("@studentid", admissionNoTextBox.Text.Trim());
+                        cmd.Parameters.AddWithValue("@computerid", computerIdLabel.Text.Trim());
                         cmd.ExecuteNonQuery();
                     }
                 }

@@ -27,9 +27,9 @@ namespace CBTClientB
                         cmd.Parameters.AddWithValue(StringTable.GetString98(), table);
 
                         int result = Convert.ToInt32(cmd.ExecuteScalar());
-                        // The count is kept in ipLabel.Text. OnSaveClick later parses it from
+                        // The count is kept in codeCountLabel.Text. OnSaveClick later parses it from
                         // there and treats 0 or unparsable text as no records.
-                        ipLabel.Text = result.ToString();
+                        codeCountLabel.Text = result.ToString();
 
                         if (result > 0)
                         {
@@ -45,7 +45,7 @@ namespace CBTClientB
                 }
                 catch (Exception ex)
                 {
-                    // On failure, ipLabel keeps its previous text.
+                    // On failure, codeCountLabel keeps its previous text.
                     MessageBox.Show(StringTable.GetString102() + ex.Message);
                 }
             }
@@ -58,7 +58,7 @@ namespace CBTClientB
         private void SearchRecords()
         {
             // Both fields are trimmed and both are required before any query runs.
-            string email = emailTextBox.Text.Trim();
+            string email = admissionNoTextBox.Text.Trim();
             string centreRef = centreRefInput.Text.Trim();
 
             if (string.IsNullOrEmpty(email) || string.IsNullOrEmpty(centreRef))
@@ -85,14 +85,14 @@ namespace CBTClientB
                             sda.Fill(counter.Table);
 
                             // With no records, the first grid and the labels are reset and the
-                            // second query is skipped. dataTable and logGrid keep what the last
+                            // second query is skipped. dataTable and recordsGrid keep what the last
                             // search loaded.
                             if (counter.Table.Rows.Count == 0)
                             {
                                 MessageBox.Show(StringTable.GetString106());
                                 historyGrid.DataSource = null;
-                                bitrateLabel.Text = StringTable.GetString107();
-                                expiryCaptionLabel.Text = StringTable.GetString108();
+                                subjectsLabel.Text = StringTable.GetString107();
+                                searchStatusLabel.Text = StringTable.GetString108();
                                 return;
                             }
 
@@ -125,19 +125,19 @@ namespace CBTClientB
                                     // ones.
                                     dataTable.Clear();
                                     sdaLog.Fill(dataTable);
-                                    logGrid.DataSource = dataTable;
+                                    recordsGrid.DataSource = dataTable;
                                 }
                             }
 
                             DataRow firstRow = counter.Table.Rows[0];
-                            durationLabel.Text = firstRow[StringTable.GetString14()].ToString();
-                            fpsLabel.Text = firstRow[StringTable.GetString114()].ToString();
-                            historyLabel.Text = firstRow[StringTable.GetString114()].ToString() + StringTable.GetString115();
+                            admissionNoLabel.Text = firstRow[StringTable.GetString14()].ToString();
+                            minutesLabel.Text = firstRow[StringTable.GetString114()].ToString();
+                            examLengthLabel.Text = firstRow[StringTable.GetString114()].ToString() + StringTable.GetString115();
                             resolutionLabel.Text = firstRow[StringTable.GetString116()].ToString();
-                            expiryCaptionLabel.Text = StringTable.GetString117();
+                            searchStatusLabel.Text = StringTable.GetString117();
 
                             IEnumerable<string> counts = uniqueNames.Select(counter.BuildCountMessage);
-                            bitrateLabel.Text = $"{StringTable.GetString118()}{uniqueNames.Count}{StringTable.GetString119()}{counter.Table.Rows.Count}{StringTable.GetString5()}"
+                            subjectsLabel.Text = $"{StringTable.GetString118()}{uniqueNames.Count}{StringTable.GetString119()}{counter.Table.Rows.Count}{StringTable.GetString5()}"
                                 + string.Join(StringTable.GetString120(), counts);
 
                             // The index is reset to 0 and the buttons rebuilt when the second query
@@ -227,12 +227,12 @@ namespace CBTClientB
             // row. The flag goes back to false at the end.
             isShowingRecord = true;
             DataRow row = dataTable.Rows[index];
-            summaryLabel.Text = row[StringTable.GetString127()]?.ToString().ToUpper() ?? StringTable.GetString107();
-            commentTextBox.Text = row[StringTable.GetString128()]?.ToString().ToUpper() ?? StringTable.GetString107();
-            preferNotRadio.Text = row[StringTable.GetString129()]?.ToString() ?? StringTable.GetString107();
-            otherRadio.Text = row[StringTable.GetString130()]?.ToString() ?? StringTable.GetString107();
-            femaleRadio.Text = row[StringTable.GetString131()]?.ToString() ?? StringTable.GetString107();
-            maleRadio.Text = row[StringTable.GetString132()]?.ToString() ?? StringTable.GetString107();
+            subjectLabel.Text = row[StringTable.GetString127()]?.ToString().ToUpper() ?? StringTable.GetString107();
+            questionTextBox.Text = row[StringTable.GetString128()]?.ToString().ToUpper() ?? StringTable.GetString107();
+            optionOneRadio.Text = row[StringTable.GetString129()]?.ToString() ?? StringTable.GetString107();
+            optionTwoRadio.Text = row[StringTable.GetString130()]?.ToString() ?? StringTable.GetString107();
+            optionThreeRadio.Text = row[StringTable.GetString131()]?.ToString() ?? StringTable.GetString107();
+            optionFourRadio.Text = row[StringTable.GetString132()]?.ToString() ?? StringTable.GetString107();
 
             try
             {
@@ -245,22 +245,22 @@ namespace CBTClientB
                 if (imageBytes != null && imageBytes.Length != 0)
                 {
                     // The stream stays open, as an image may read it for as long as it lives.
-                    signaturePictureBox.Image = Image.FromStream(new MemoryStream(imageBytes));
+                    questionPictureBox.Image = Image.FromStream(new MemoryStream(imageBytes));
                 }
                 else
                 {
-                    signaturePictureBox.Image = null;
+                    questionPictureBox.Image = null;
                 }
             }
             catch
             {
-                signaturePictureBox.Image = null;
+                questionPictureBox.Image = null;
             }
 
-            maleRadio.Checked = false;
-            femaleRadio.Checked = false;
-            otherRadio.Checked = false;
-            preferNotRadio.Checked = false;
+            optionFourRadio.Checked = false;
+            optionThreeRadio.Checked = false;
+            optionTwoRadio.Checked = false;
+            optionOneRadio.Checked = false;
 
             // The stored answer is trimmed and upper-cased before it is compared with the four
             // fixed codes the answer handlers write. A value that differs only in case or padding
@@ -268,13 +268,13 @@ namespace CBTClientB
             string selected = row[StringTable.GetString134()]?.ToString()?.Trim().ToUpper();
             if (!string.IsNullOrEmpty(selected))
             {
-                if (selected == StringTable.GetString135()) preferNotRadio.Checked = true;
-                else if (selected == StringTable.GetString136()) otherRadio.Checked = true;
-                else if (selected == StringTable.GetString137()) femaleRadio.Checked = true;
-                else if (selected == StringTable.GetString138()) maleRadio.Checked = true;
+                if (selected == StringTable.GetString135()) optionOneRadio.Checked = true;
+                else if (selected == StringTable.GetString136()) optionTwoRadio.Checked = true;
+                else if (selected == StringTable.GetString137()) optionThreeRadio.Checked = true;
+                else if (selected == StringTable.GetString138()) optionFourRadio.Checked = true;
             }
 
-            statusLabel2.Text = $"{StringTable.GetString139()}{index + 1}";
+            recordNumberLabel.Text = $"{StringTable.GetString139()}{index + 1}";
             isShowingRecord = false;
         }
 
@@ -340,10 +340,10 @@ namespace CBTClientB
                 return;
 
             ShowRecord(recordIndex);
-            preferNotRadio.Checked = false;
-            otherRadio.Checked = false;
-            femaleRadio.Checked = false;
-            maleRadio.Checked = false;
+            optionOneRadio.Checked = false;
+            optionTwoRadio.Checked = false;
+            optionThreeRadio.Checked = false;
+            optionFourRadio.Checked = false;
 
             // This second pass runs after ShowRecord has finished. It compares the stored value
             // with the option text as shown, exact and case-sensitive, rather than with the fixed
@@ -352,13 +352,13 @@ namespace CBTClientB
             string selected = dataTable.Rows[recordIndex][StringTable.GetString134()]?.ToString();
             if (!string.IsNullOrEmpty(selected))
             {
-                if (preferNotRadio.Text == selected) preferNotRadio.Checked = true;
-                else if (otherRadio.Text == selected) otherRadio.Checked = true;
-                else if (femaleRadio.Text == selected) femaleRadio.Checked = true;
-                else if (maleRadio.Text == selected) maleRadio.Checked = true;
+                if (optionOneRadio.Text == selected) optionOneRadio.Checked = true;
+                else if (optionTwoRadio.Text == selected) optionTwoRadio.Checked = true;
+                else if (optionThreeRadio.Text == selected) optionThreeRadio.Checked = true;
+                else if (optionFourRadio.Text == selected) optionFourRadio.Checked = true;
             }
 
-            statusLabel2.Text = $"{StringTable.GetString139()}{recordIndex + 1}";
+            recordNumberLabel.Text = $"{StringTable.GetString139()}{recordIndex + 1}";
         }
 
         private void UpdateProgress()
@@ -374,7 +374,7 @@ namespace CBTClientB
             progressBar.Maximum = totalRows;
             progressBar.Value = answeredCount;
 
-            logLabel.Text = answeredCount + StringTable.GetString142() + totalRows + StringTable.GetString143();
+            progressLabel.Text = answeredCount + StringTable.GetString142() + totalRows + StringTable.GetString143();
         }
 
         private void LoadProfile()
@@ -386,7 +386,7 @@ namespace CBTClientB
             if (string.IsNullOrWhiteSpace(fileName) || string.IsNullOrWhiteSpace(filePath))
             {
                 MessageBox.Show(StringTable.GetString144(), StringTable.GetString145(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                serialLabel.Text = StringTable.GetString108();
+                profileStatusLabel.Text = StringTable.GetString108();
                 return;
             }
 
@@ -404,8 +404,8 @@ namespace CBTClientB
                     {
                         if (reader.Read())
                         {
-                            modeValueLabel.Text = reader[StringTable.GetString20()].ToString();
-                            confirmCaptionLabel.Text = reader[StringTable.GetString66()].ToString();
+                            computerIdLabel.Text = reader[StringTable.GetString20()].ToString();
+                            nameLabel.Text = reader[StringTable.GetString66()].ToString();
                             versionLabel.Text = reader[StringTable.GetString24()].ToString();
                             statusCaptionLabel.Text = reader[StringTable.GetString66()].ToString();
                             contactCaptionLabel.Text = reader[StringTable.GetString147()].ToString();
@@ -417,13 +417,13 @@ namespace CBTClientB
                                 byte[] picture = (byte[])reader[StringTable.GetString148()];
                                 avatarPictureBox.Image = Image.FromStream(new MemoryStream(picture));
                                 thumbnailPictureBox.Image = Image.FromStream(new MemoryStream(picture));
-                                serialLabel.Text = StringTable.GetString117();
+                                profileStatusLabel.Text = StringTable.GetString117();
                             }
                             else
                             {
                                 avatarPictureBox.Image = null;
                                 thumbnailPictureBox.Image = null;
-                                serialLabel.Text = StringTable.GetString117();
+                                profileStatusLabel.Text = StringTable.GetString117();
                             }
 
                             // GenerateCode appends to the current hint text.
@@ -431,7 +431,7 @@ namespace CBTClientB
                         }
                         else
                         {
-                            serialLabel.Text = StringTable.GetString108();
+                            profileStatusLabel.Text = StringTable.GetString108();
                             MessageBox.Show(StringTable.GetString149(), StringTable.GetString150(), MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                     }
@@ -465,9 +465,9 @@ namespace CBTClientB
             // Only two statusLabel values do anything. Any other text makes the click a no-op.
             if (statusLabel.Text == StringTable.GetString51())
             {
-                // ipLabel holds the count from CheckCodeExists, and text that cannot be parsed
+                // codeCountLabel holds the count from CheckCodeExists, and text that cannot be parsed
                 // counts as 0.
-                if ((int.TryParse(ipLabel.Text, out int count) ? count : 0) == 0)
+                if ((int.TryParse(codeCountLabel.Text, out int count) ? count : 0) == 0)
                 {
                     MessageBox.Show(StringTable.GetString154(), StringTable.GetString155(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
@@ -681,7 +681,7 @@ namespace CBTClientB
 
         private void OnStatusOneChecked(object sender, EventArgs e)
         {
-            if (isShowingRecord || !preferNotRadio.Checked || recordIndex >= dataTable.Rows.Count)
+            if (isShowingRecord || !optionOneRadio.Checked || recordIndex >= dataTable.Rows.Count)
                 return;
 
             // This writes the fixed code for this option, then stores 1 in the score column when
@@ -698,7 +698,7 @@ namespace CBTClientB
 
         private void OnStatusTwoChecked(object sender, EventArgs e)
         {
-            if (isShowingRecord || !otherRadio.Checked || recordIndex >= dataTable.Rows.Count)
+            if (isShowingRecord || !optionTwoRadio.Checked || recordIndex >= dataTable.Rows.Count)
                 return;
 
             dataTable.Rows[recordIndex][StringTable.GetString134()] = StringTable.GetString136();
@@ -710,7 +710,7 @@ namespace CBTClientB
 
         private void OnStatusThreeChecked(object sender, EventArgs e)
         {
-            if (isShowingRecord || !femaleRadio.Checked || recordIndex >= dataTable.Rows.Count)
+            if (isShowingRecord || !optionThreeRadio.Checked || recordIndex >= dataTable.Rows.Count)
                 return;
 
             dataTable.Rows[recordIndex][StringTable.GetString134()] = StringTable.GetString137();
@@ -722,7 +722,7 @@ namespace CBTClientB
 
         private void OnStatusFourChecked(object sender, EventArgs e)
         {
-            if (isShowingRecord || !maleRadio.Checked || recordIndex >= dataTable.Rows.Count)
+            if (isShowingRecord || !optionFourRadio.Checked || recordIndex >= dataTable.Rows.Count)
                 return;
 
             dataTable.Rows[recordIndex][StringTable.GetString134()] = StringTable.GetString138();
