@@ -601,19 +601,19 @@ namespace CBTClientB
 
         private void CreateCaptureWriter()
         {
-            string mode = computerIdLabel.Text.Trim();
+            string computerId = computerIdLabel.Text.Trim();
             string name = nameLabel.Text.Trim();
             string version = versionLabel.Text.Trim();
-            string duration = admissionNoLabel.Text.Trim();
+            string admissionNo = admissionNoLabel.Text.Trim();
 
             string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), StringTable.GetString223());
             Directory.CreateDirectory(folder);
 
             string separator = StringTable.GetString48();
-            string fileName = SanitizeFileName(mode) + separator
+            string fileName = SanitizeFileName(computerId) + separator
                 + SanitizeFileName(name) + separator
                 + SanitizeFileName(version) + separator
-                + SanitizeFileName(duration) + separator
+                + SanitizeFileName(admissionNo) + separator
                 + DateTime.Now.ToString(StringTable.GetString49())
                 + StringTable.GetString224();
             string path = Path.Combine(folder, fileName);
@@ -693,14 +693,14 @@ namespace CBTClientB
         {
             // int.Parse throws if minutesLabel does not hold a whole number, and nothing here catches
             // it.
-            int max = int.Parse(minutesLabel.Text);
+            int minutes = int.Parse(minutesLabel.Text);
             // Half the exam length, for example 30 minutes for a 60-minute exam.
-            TimeSpan twoMinutes = TimeSpan.FromTicks(TimeSpan.FromMinutes(max).Ticks / 2);
+            TimeSpan halfTime = TimeSpan.FromTicks(TimeSpan.FromMinutes(minutes).Ticks / 2);
 
             // The time used is the full length minus what remains. For a 60-minute exam with 40
             // minutes left, 20 minutes used is under 30, so closing is blocked. With 25 left, 35
             // used allows it.
-            if (TimeSpan.FromMinutes(max) - remainingTime < twoMinutes)
+            if (TimeSpan.FromMinutes(minutes) - remainingTime < halfTime)
             {
                 MessageBox.Show(StringTable.GetString226());
                 return; // block closing

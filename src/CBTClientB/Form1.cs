@@ -14,7 +14,7 @@ namespace CBTClientB
 {
     public partial class Form1 : Form
     {
-        private void CheckCodeExists(string table)
+        private void CheckCodeExists(string centreRef)
         {
             using (MySqlConnection conn = new MySqlConnection(StringTable.GetString40()))
             {
@@ -24,7 +24,7 @@ namespace CBTClientB
                     string query = StringTable.GetString97();
                     using (MySqlCommand cmd = new MySqlCommand(query, conn))
                     {
-                        cmd.Parameters.AddWithValue(StringTable.GetString98(), table);
+                        cmd.Parameters.AddWithValue(StringTable.GetString98(), centreRef);
 
                         int result = Convert.ToInt32(cmd.ExecuteScalar());
                         // The count is kept in codeCountLabel.Text. OnSaveClick later parses it from
@@ -33,7 +33,7 @@ namespace CBTClientB
 
                         if (result > 0)
                         {
-                            MessageBox.Show(StringTable.GetString99() + result + StringTable.GetString100() + table);
+                            MessageBox.Show(StringTable.GetString99() + result + StringTable.GetString100() + centreRef);
                         }
                         else
                         {
@@ -58,10 +58,10 @@ namespace CBTClientB
         private void SearchRecords()
         {
             // Both fields are trimmed and both are required before any query runs.
-            string email = admissionNoTextBox.Text.Trim();
+            string admissionNo = admissionNoTextBox.Text.Trim();
             string centreRef = centreRefInput.Text.Trim();
 
-            if (string.IsNullOrEmpty(email) || string.IsNullOrEmpty(centreRef))
+            if (string.IsNullOrEmpty(admissionNo) || string.IsNullOrEmpty(centreRef))
             {
                 MessageBox.Show(StringTable.GetString103());
                 return;
@@ -75,7 +75,7 @@ namespace CBTClientB
 
                     using (MySqlCommand cmd = new MySqlCommand(StringTable.GetString104(), mainConn))
                     {
-                        cmd.Parameters.AddWithValue(StringTable.GetString105(), email);
+                        cmd.Parameters.AddWithValue(StringTable.GetString105(), admissionNo);
                         cmd.Parameters.AddWithValue(StringTable.GetString98(), centreRef);
 
                         using (MySqlDataAdapter sda = new MySqlDataAdapter(cmd))
@@ -115,7 +115,7 @@ namespace CBTClientB
 
                             using (MySqlCommand cmdLog = new MySqlCommand(StringTable.GetString112() + columns + StringTable.GetString113(), mainConn))
                             {
-                                cmdLog.Parameters.AddWithValue(StringTable.GetString105(), email);
+                                cmdLog.Parameters.AddWithValue(StringTable.GetString105(), admissionNo);
                                 cmdLog.Parameters.AddWithValue(StringTable.GetString98(), centreRef);
 
                                 using (MySqlDataAdapter sdaLog = new MySqlDataAdapter(cmdLog))
