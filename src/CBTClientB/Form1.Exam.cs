@@ -33,7 +33,7 @@ namespace CBTClientB
         /// Moves one record toward index 0 and redraws it; at index 0 it only shows a message.
         /// Button states are refreshed in both cases.
         /// </summary>
-        private void btnNext_Click(object sender, EventArgs e)
+        private void btnBack_Click(object sender, EventArgs e)
         {
             // This return also protects ButtonState, which reads dataTable.Rows.Count and would
             // throw on a null table.
@@ -79,7 +79,7 @@ namespace CBTClientB
 
 
             // admissionNoLabel is reset to this same string after an exam ends or is closed early.
-            // This blocks a new start until something loads it again, as loadResultBtn_Click does.
+            // This blocks a new start until something loads it again, as resultsGrid_CellClick does.
             if (admissionNoLabel.Text.Trim() == StringTable.GetString196())
             {
                 MessageBox.Show(StringTable.GetString197(), StringTable.GetString198(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -689,7 +689,7 @@ namespace CBTClientB
 
         }
 
-        private void ButtonTwo(object sender, EventArgs e)
+        private void btnSubmitExam_Click(object sender, EventArgs e)
         {
             // int.Parse throws if minutesLabel does not hold a whole number, and nothing here catches
             // it.
@@ -724,7 +724,7 @@ namespace CBTClientB
             StartIdleMonitor();
         }
 
-        private void btnExit_Click(object sender, EventArgs e)
+        private void btnLeave_Click(object sender, EventArgs e)
         {
             // This message is shown on every click, before the consent check.
             MessageBox.Show(StringTable.GetString227(), StringTable.GetString228(), MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -776,7 +776,7 @@ namespace CBTClientB
             admissionNoTextBox.CharacterCasing = CharacterCasing.Upper;
         }
 
-        private void guna2Button1_Click(object sender, EventArgs e)
+        private void btnHome_Click(object sender, EventArgs e)
         { }
 
         private void pctLogo_Click(object sender, EventArgs e)
@@ -806,7 +806,7 @@ namespace CBTClientB
 
         }
 
-        private void loadResultBtn_Click(object sender, DataGridViewCellEventArgs e)
+        private void resultsGrid_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             // RowIndex is -1 for a header click, which is ignored.
             if (e.RowIndex >= 0)

@@ -495,7 +495,7 @@ namespace CBTClientB
                         }
                     }
 
-                    SyncToMySql(centreRef);
+                    SyncFromMySql(centreRef);
                     return;
                 }
 
@@ -512,7 +512,7 @@ namespace CBTClientB
         /// command per row and without a transaction. An error midway keeps the rows already
         /// inserted and shows the message.
         /// </summary>
-        private void SyncToMySql(string centreRef)
+        private void SyncFromMySql(string centreRef)
         {
             using (MySqlConnection mysqlConn = new MySqlConnection(StringTable.GetString40()))
             using (SQLiteConnection sqliteConn = Database.GetConnection())
@@ -679,7 +679,7 @@ namespace CBTClientB
             }
         }
 
-        private void OnStatusOneChecked(object sender, EventArgs e)
+        private void OnOptionOneChecked(object sender, EventArgs e)
         {
             if (isShowingRecord || !optionOneRadio.Checked || recordIndex >= dataTable.Rows.Count)
                 return;
@@ -696,7 +696,7 @@ namespace CBTClientB
             UpdateProgress();
         }
 
-        private void OnStatusTwoChecked(object sender, EventArgs e)
+        private void OnOptionTwoChecked(object sender, EventArgs e)
         {
             if (isShowingRecord || !optionTwoRadio.Checked || recordIndex >= dataTable.Rows.Count)
                 return;
@@ -708,7 +708,7 @@ namespace CBTClientB
             UpdateProgress();
         }
 
-        private void OnStatusThreeChecked(object sender, EventArgs e)
+        private void OnOptionThreeChecked(object sender, EventArgs e)
         {
             if (isShowingRecord || !optionThreeRadio.Checked || recordIndex >= dataTable.Rows.Count)
                 return;
@@ -720,7 +720,7 @@ namespace CBTClientB
             UpdateProgress();
         }
 
-        private void OnStatusFourChecked(object sender, EventArgs e)
+        private void OnOptionFourChecked(object sender, EventArgs e)
         {
             if (isShowingRecord || !optionFourRadio.Checked || recordIndex >= dataTable.Rows.Count)
                 return;
