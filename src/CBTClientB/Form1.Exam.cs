@@ -132,8 +132,7 @@ namespace CBTClientB
                             // The unboxing cast needs the scalar to be a boxed long. Any other
                             // type, or a null result, throws into the catch, which treats it as a
                             // match.
-                            long count = (long)cmd.ExecuteScalar();
-                            return count > 0;
+                            return (long)cmd.ExecuteScalar() > 0;
                         }
                     }
                 }
@@ -146,8 +145,7 @@ namespace CBTClientB
                         {
                             cmd.Parameters.AddWithValue(StringTable.GetString16(), admissionNo);
                             cmd.Parameters.AddWithValue(StringTable.GetString19(), computerId);
-                            var result = cmd.ExecuteScalar();
-                            return (long)result > 0;
+                            return (long)cmd.ExecuteScalar() > 0;
                         }
 
                     }

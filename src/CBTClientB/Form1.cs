@@ -379,7 +379,6 @@ namespace CBTClientB
 
         private void LoadProfile()
         {
-            string connectionString = StringTable.GetString40();
             string fileName = fileNameTextBox.Text.Trim();
             string filePath = filePathTextBox.Text.Trim();
 
@@ -390,7 +389,7 @@ namespace CBTClientB
                 return;
             }
 
-            using (MySqlConnection conn = new MySqlConnection(connectionString))
+            using (MySqlConnection conn = new MySqlConnection(StringTable.GetString40()))
             {
                 // This method has no try/catch. Connection or query failures propagate to the
                 // caller and skip the homeButton change below.
@@ -582,7 +581,6 @@ namespace CBTClientB
         private void ImportFromMySql()
         {
             string centreRef = centreRefInput.Text.Trim();
-            string connectionString = StringTable.GetString40();
 
             // This local check runs outside the try, so its errors propagate to the caller.
             using (SQLiteConnection conn = Database.GetConnection())
@@ -601,7 +599,7 @@ namespace CBTClientB
                 }
             }
 
-            using (MySqlConnection mysqlConn = new MySqlConnection(connectionString))
+            using (MySqlConnection mysqlConn = new MySqlConnection(StringTable.GetString40()))
             {
                 try
                 {
@@ -667,8 +665,7 @@ namespace CBTClientB
                         insert.Parameters.AddWithValue(StringTable.GetString182(), row[StringTable.GetString183()]);
                         insert.Parameters.AddWithValue(StringTable.GetString184(), StringTable.GetString107());
                         insert.Parameters.AddWithValue(StringTable.GetString185(), StringTable.GetString107());
-                        insert.Parameters.AddWithValue(StringTable.GetString186(),
-                            row[StringTable.GetString133()] != DBNull.Value ? row[StringTable.GetString133()] : DBNull.Value);
+                        insert.Parameters.AddWithValue(StringTable.GetString186(), row[StringTable.GetString133()]);
                         insert.Parameters.AddWithValue(StringTable.GetString187(), row[StringTable.GetString114()]);
                         insert.ExecuteNonQuery();
                     }
